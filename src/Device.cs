@@ -365,8 +365,7 @@ namespace VallaLix
                         request.Credentials = new NetworkCredential("admin", "1234"); //default계정
                     }
 
-                    response = (HttpWebResponse)request.GetResponse();
-
+                    using (response = (HttpWebResponse)request.GetResponse())
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
                         Stream strm = response.GetResponseStream();
@@ -501,8 +500,7 @@ namespace VallaLix
                         request.Credentials = new NetworkCredential("admin", "1234"); //default계정
                     }
 
-                    response = (HttpWebResponse)request.GetResponse();
-
+                    using (response = (HttpWebResponse)request.GetResponse())
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
                         Stream strm = response.GetResponseStream();
@@ -587,8 +585,7 @@ namespace VallaLix
                     }
 
                     request.Timeout = VallaLixHelper.HttpTimeOutValue;
-                    response = (HttpWebResponse)request.GetResponse();
-
+                    using (response = (HttpWebResponse)request.GetResponse())
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
                         Stream strm = response.GetResponseStream();

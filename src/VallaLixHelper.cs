@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using NetFwTypeLib;
 
@@ -233,8 +232,17 @@ namespace VallaLix
             }
         }
 
+        /// <summary>
+        /// Prints the exception; the answer a WebException carries is closed, so that its connection is
+        /// free for the next call.
+        /// </summary>
         public static void PrintException(Exception e, string where)
         {
+            WebException webException = e as WebException;
+            if (webException != null && webException.Response != null)
+            {
+                webException.Response.Close();
+            }
             Console.Error.WriteLine("[" + where + "] " + e.GetType().Name + ": " + e.Message);
         }
 

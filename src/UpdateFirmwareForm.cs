@@ -15,8 +15,8 @@ namespace VallaLix
         /// </summary>
         public Hashtable hashtableFindedDevice;
         /// <summary>
-        /// One instance is reused for every action. A form shown with ShowDialog is hidden, not
-        /// disposed, when closed, so it can be shown again.
+        /// Replaced by a new instance for each action, made on the thread that shows it: once closed,
+        /// a dialog shown on another thread has lost its handle with that thread.
         /// </summary>
         public ProcessingForm frm = new ProcessingForm();
 
@@ -216,6 +216,7 @@ namespace VallaLix
             // This runs on the extra thread started by each action handler while the UI thread
             // waits on the devices. InvokeRequired sends the call to the thread that owns frm's
             // handle.
+            frm = new ProcessingForm();
             if (frm.InvokeRequired)
             {
                 MethodInvoker method = new MethodInvoker(ShowProcessingMessage);
@@ -233,6 +234,11 @@ namespace VallaLix
         /// </summary>
         private void HideProcessingMessage()
         {
+            // A quick action ends before the message is up: wait for it, or it would stay open.
+            while (!frm.IsHandleCreated || !frm.Visible)
+            {
+                Thread.Sleep(10);
+            }
             if (frm.InvokeRequired)
             {
                 MethodInvoker method = new MethodInvoker(HideProcessingMessage);

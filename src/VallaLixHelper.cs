@@ -374,6 +374,7 @@ namespace VallaLix
                     try
                     {
                         RunNetsh("interface ip delete address \"" + added.MacAddress + "\" addr=" + added.sIPAddress);
+                        BroadCastFromIPCamera.UsedIPAddress.Remove(added.sIPAddress);
                     }
                     catch (Exception e)
                     {

@@ -68,7 +68,15 @@ namespace CameraStandIn
 
         public void Start()
         {
-            Listen();
+            try
+            {
+                Listen();
+            }
+            catch (Exception e)
+            {
+                // An address this machine does not have: the camera is out of reach, as on another subnet.
+                Console.Error.WriteLine("Camera stand-in cannot serve at {0} ({1}): announcing only", IPAddress, e.Message);
+            }
             new Thread(ServeThread) { IsBackground = true }.Start();
             new Thread(AnnounceThread) { IsBackground = true }.Start();
         }

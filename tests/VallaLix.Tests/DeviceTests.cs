@@ -191,7 +191,7 @@ namespace VallaLix.Tests
 
             Assert.Empty(form.RootTreeNode.Nodes);
             Assert.Empty(((ListView)Get(form, "listViewInformation")).Items);
-            Assert.Equal(0, form.IPCameraByBroadCasting.Count);
+            Assert.Empty(form.IPCameraByBroadCasting);
             Discover(platform0);
         }
     }

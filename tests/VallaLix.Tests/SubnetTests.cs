@@ -131,7 +131,7 @@ namespace VallaLix.Tests
             Call(form, "autoConnectToolStripMenuItem_Click", null, EventArgs.Empty);
 
             Assert.StartsWith("interface ip delete address", NetshCalls().Last());
-            Assert.Equal(0, form.IPCameraByBroadCasting.Count);
+            Assert.Empty(form.IPCameraByBroadCasting);
             CloseMainForm(form);
         }
 

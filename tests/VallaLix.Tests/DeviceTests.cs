@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Text;
 using System.Windows.Forms;
 using CameraStandIn;
 using Xunit;
@@ -80,11 +78,7 @@ namespace VallaLix.Tests
         [Fact]
         public void J3_AnUnreachableCameraGetsNoNode()
         {
-            using (UdpClient udp = new UdpClient())
-            {
-                byte[] announcement = Encoding.ASCII.GetBytes("$LormezoIPCamera,127.0.0.6,255.0.0.0,00:1A:2B:3C:4D:06,18086");
-                udp.Send(announcement, announcement.Length, "127.0.0.1", 8848);
-            }
+            Announce("$LormezoIPCamera,127.0.0.6,255.0.0.0,00:1A:2B:3C:4D:06,18086");
             Discover(platform0);
 
             Assert.True(WaitFor(() => !form.IPCameraByBroadCasting.ContainsKey("001A2B3C4D06")));

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -53,15 +51,6 @@ namespace VallaLix.Tests
             camera.MacAddress = mac;
             camera.HttpPort = "80";
             cameras[mac.Replace(":", "")] = camera;
-        }
-
-        private static void Announce(string announcement)
-        {
-            using (UdpClient udp = new UdpClient())
-            {
-                byte[] bytes = Encoding.ASCII.GetBytes(announcement);
-                udp.Send(bytes, bytes.Length, "127.0.0.1", 8848);
-            }
         }
 
         [Fact]

@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CameraStandIn;
@@ -86,6 +88,18 @@ namespace VallaLix.Tests
                 folder = Path.GetDirectoryName(folder);
             }
             return Path.Combine(folder, path);
+        }
+
+        /// <summary>
+        /// Sends one camera announcement to the listener on UDP 8848.
+        /// </summary>
+        protected static void Announce(string announcement)
+        {
+            using (UdpClient udp = new UdpClient())
+            {
+                byte[] bytes = Encoding.ASCII.GetBytes(announcement);
+                udp.Send(bytes, bytes.Length, "127.0.0.1", 8848);
+            }
         }
 
         protected static MainForm OpenMainForm()

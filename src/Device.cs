@@ -112,7 +112,7 @@ namespace VallaLix
                 formDataStream, new UTF8Encoding(false)))
             {
                 // Write form field.
-                formDataWriter.WriteLine(formDataBoundary);
+                formDataWriter.WriteLine("--" + formDataBoundary);
                 formDataWriter.WriteLine("Content-Disposition: form-data; name=\"upfile\"; filename=\"" + fileName + "\"");
                 formDataWriter.WriteLine("Content-Type: application/octet-stream");
                 formDataWriter.WriteLine();

@@ -248,9 +248,11 @@ namespace CameraStandIn
             string text = Encoding.GetEncoding("iso-8859-1").GetString(data);
             string boundary = request.ContentType.Substring(request.ContentType.IndexOf("boundary=") + 9);
 
-            // The part's headers end at the first blank line, whichever line ending the sender used.
-            int crlf = text.IndexOf("\r\n\r\n");
-            int lf = text.IndexOf("\n\n");
+            // The part opens with "--" and the boundary; its headers end at the first blank line after
+            // that, whichever line ending the sender used. A body without the opening delimiter has no part.
+            int open = text.IndexOf("--" + boundary);
+            int crlf = open < 0 ? -1 : text.IndexOf("\r\n\r\n", open);
+            int lf = open < 0 ? -1 : text.IndexOf("\n\n", open);
             int start = lf >= 0 && (crlf < 0 || lf < crlf) ? lf + 2 : crlf + 4;
             int end = text.LastIndexOf("--" + boundary + "--");
             if ((crlf < 0 && lf < 0) || end < start)

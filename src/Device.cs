@@ -327,10 +327,12 @@ namespace VallaLix
                 catch (WebException e)
                 {
                     VallaLixHelper.PrintException(e, GetIPAddress());
+                    throw;
                 }
                 catch (Exception ex)
                 {
                     VallaLixHelper.PrintException(ex, GetIPAddress());
+                    throw;
                 }
             }
         }

@@ -51,7 +51,16 @@ namespace VallaLix
                 return;
             }
 
-            device.SendCGICommand("cgi-bin/admin/param.cgi?action=update&Network.IPAddress=" + ipAddress + "&Network.SubnetMask=" + subnetMask);
+            try
+            {
+                device.SendCGICommand("cgi-bin/admin/param.cgi?action=update&Network.IPAddress=" + ipAddress + "&Network.SubnetMask=" + subnetMask);
+            }
+            catch (Exception)
+            {
+                // The camera did not take the change: the form stays open and the node stays listed.
+                MessageBox.Show(VallaLixHelper.GetGlobalizeString("0103"));
+                return;
+            }
             this.DialogResult = DialogResult.OK;
         }
     }

@@ -121,6 +121,21 @@ namespace VallaLix.Tests
             Assert.Equal(requests.Split(','), second.Requests.Cast<string>().Where(line => !line.EndsWith(" 401")));
         }
 
+        [Theory]
+        [InlineData("RestartCameraThreadPoolCallback", "IsRestartCameraOK")]
+        [InlineData("ResetFactoryDefaultThreadPoolCallback", "IsFactoryDefaultOK")]
+        [InlineData("ResetHardFactoryDefaultThreadPoolCallback", "IsHardFactoryDefaultOK")]
+        public void ACommandTheCameraRefusesFails(string callback, string result)
+        {
+            second.Password = "other";
+            Second._doneEvent = new ManualResetEvent(false);
+
+            Call(Second, callback, new object[] { null });
+
+            Assert.True(Second._doneEvent.WaitOne(0));
+            Assert.False((bool)Get(Second, result));
+        }
+
         [Fact]
         public void TheProcessingMessageOpensAndClosesForEveryAction()
         {

@@ -650,10 +650,11 @@ namespace VallaLix
         }
          private void ClientBroadcastThread()
         {
-             UdpClient udpc = new UdpClient(8848);
+             UdpClient udpc = null;
              IPEndPoint localpt = new IPEndPoint(IPAddress.Any, 0);
              try
              {
+                 udpc = new UdpClient(8848);
                  while (true)
                  {
                      if (IsUdpThreadEnd)
@@ -736,7 +737,8 @@ namespace VallaLix
              }
              finally
              {
-                 udpc.Close();
+                 if (udpc != null)
+                     udpc.Close();
              }
         }
         private void managementToolToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -45,6 +47,20 @@ namespace VallaLix.Tests
             Assert.True(WaitFor(() => form.IPCameraByBroadCasting.ContainsKey("00005E005309")));
             camera.Stop();
             CloseMainForm(form);
+        }
+
+        [Fact]
+        public void ListeningOnAPortThatIsTakenEndsTheListenerQuietly()
+        {
+            using (Socket taken = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            using (MainForm form = new MainForm())
+            {
+                taken.ExclusiveAddressUse = true;
+                taken.Bind(new IPEndPoint(IPAddress.Any, 8848));
+                form.IsUdpThreadEnd = true;
+
+                Call(form, "ClientBroadcastThread");
+            }
         }
 
         [Fact]

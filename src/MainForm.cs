@@ -136,6 +136,7 @@ namespace VallaLix
                     IPCameraByBroadCasting.Remove(sUDN);
                     Monitor.Exit(IPCameraByBroadCasting);
                     VallaLixHelper.RemoveNewAddressArray(sUDN);
+                    break;
                 }
             }
         }
@@ -174,6 +175,7 @@ namespace VallaLix
                                 Monitor.Enter(RootTreeNode);
                                 RootTreeNode.Nodes.Remove(node);
                                 Monitor.Exit(RootTreeNode);
+                                break;
                             }
                         }
                     }

@@ -137,6 +137,17 @@ namespace VallaLix.Tests
         }
 
         [Fact]
+        public void TheProcessingMessageClosesWhenTheActionEndsBeforeItIsUp()
+        {
+            new Thread(() => Call(update, "HideProcessingMessage")) { IsBackground = true }.Start();
+            Thread.Sleep(200);
+            Thread show = new Thread(() => Call(update, "ShowProcessingMessage")) { IsBackground = true };
+            show.Start();
+
+            Assert.True(show.Join(5000));
+        }
+
+        [Fact]
         public void TheProcessingMessageOpensAndClosesForEveryAction()
         {
             for (int action = 0; action < 2; action++)

@@ -288,9 +288,11 @@ namespace VallaLix
             ps.RedirectStandardOutput = true;
             ps.UseShellExecute = false;
             ps.WindowStyle = ProcessWindowStyle.Hidden;
-            Process p = new Process();
-            p.StartInfo = ps;
-            p.Start();
+            using (Process p = new Process())
+            {
+                p.StartInfo = ps;
+                p.Start();
+            }
         }
 
         public void PopulateDataToListView(TreeNode node)
@@ -330,13 +332,15 @@ namespace VallaLix
 
         public bool IsPingOk(Device device)
         {
-            Ping ping = new Ping();
-            PingReply reply = ping.Send(device.GetIPAddress());
-            if (IPStatus.Success == reply.Status)
+            using (Ping ping = new Ping())
             {
-                return true;
+                PingReply reply = ping.Send(device.GetIPAddress());
+                if (IPStatus.Success == reply.Status)
+                {
+                    return true;
+                }
+                return false;
             }
-            return false;
         }
         private void treeViewDevices_AfterSelect(object sender, TreeViewEventArgs e)
         {
@@ -416,10 +420,12 @@ namespace VallaLix
         {
 
             string urlAssociation = @"htmlfile\shell\open\command";
-            RegistryKey browserKey = Registry.ClassesRoot.OpenSubKey(urlAssociation, false);
-            string browserPath = ((string)browserKey.GetValue(null, null)).Split('"')[1];
+            using (RegistryKey browserKey = Registry.ClassesRoot.OpenSubKey(urlAssociation, false))
+            {
+                string browserPath = ((string)browserKey.GetValue(null, null)).Split('"')[1];
 
-            return browserPath;
+                return browserPath;
+            }
 
         }
 

@@ -46,7 +46,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J3_DiscoveryListsSupportedCamerasOnly()
+        public void DiscoveryListsSupportedCamerasOnly()
         {
             Camera unsupported = StartCamera("127.0.0.4", "18083", "00:1A:2B:3C:4D:03", "XYZ-9");
             unsupported.Announce();
@@ -62,7 +62,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J3_ACameraAnnouncingANewAddressIsReplaced()
+        public void ACameraAnnouncingANewAddressIsReplaced()
         {
             Discover(platform0);
             platform0.Stop();
@@ -76,7 +76,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J3_AnUnreachableCameraGetsNoNode()
+        public void AnUnreachableCameraGetsNoNode()
         {
             Announce("$LormezoIPCamera,127.0.0.6,255.0.0.0,00:1A:2B:3C:4D:06,18086");
             Discover(platform0);
@@ -86,7 +86,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J5_SelectingShowsTheDetailsAndPlaysTheRtspAddress()
+        public void SelectingShowsTheDetailsAndPlaysTheRtspAddress()
         {
             TreeView tree = (TreeView)Get(form, "treeViewDevices");
             ListView details = (ListView)Get(form, "listViewInformation");
@@ -105,7 +105,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J5_AStoppedCameraNoLongerCountsAsAlive()
+        public void AStoppedCameraNoLongerCountsAsAlive()
         {
             Assert.True(VallaLixHelper.IsPingOk("127.0.0.2"));
             Assert.True(VallaLixHelper.IsBoaAlive("http://127.0.0.2:18081/"));
@@ -116,7 +116,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J6_PresentationUrlOpensInTheDefaultBrowser()
+        public void PresentationUrlOpensInTheDefaultBrowser()
         {
             string log = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("BROWSER_LOG", log);
@@ -130,7 +130,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J7_J8_TheDeviceAccountComesBeforeTheMasterAccount()
+        public void TheDeviceAccountComesBeforeTheMasterAccount()
         {
             platform0.User = "root";
             platform0.Password = "secret";
@@ -156,7 +156,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J9_NetworkInformationMovesTheCamera()
+        public void NetworkInformationMovesTheCamera()
         {
             Device device = (Device)form.hashtableFindedDevice[Discover(platform0).Tag];
             IPAddressSetupForm ipsetupform = new IPAddressSetupForm();
@@ -176,7 +176,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J11_SearchNetworkClearsTheTreeUntilTheNextAnnouncement()
+        public void SearchNetworkClearsTheTreeUntilTheNextAnnouncement()
         {
             TreeView tree = (TreeView)Get(form, "treeViewDevices");
             tree.SelectedNode = Discover(platform0);

@@ -10,7 +10,7 @@ namespace VallaLix.Tests
     public class StartTests : TestBase
     {
         [Fact]
-        public void J1_StartReadsTheSetupAndLoadsItsLanguage()
+        public void StartReadsTheSetupAndLoadsItsLanguage()
         {
             File.WriteAllText(SetupCopy, "[IPFinderSetup]\nstrCulture=zh-CN\nIsNetworkAlarm=1\n");
 
@@ -23,7 +23,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J2_LoadAuthorisesTheFirewallReadsTheModelsAndListens()
+        public void LoadAuthorisesTheFirewallReadsTheModelsAndListens()
         {
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
@@ -64,7 +64,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J12_LanguageRelabelsTheWindowAndIsSaved()
+        public void LanguageRelabelsTheWindowAndIsSaved()
         {
             MainForm form = OpenMainForm();
 
@@ -81,7 +81,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J13_AboutShowsTheProductText()
+        public void AboutShowsTheProductText()
         {
             using (AboutForm about = new AboutForm())
             {
@@ -92,7 +92,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J14_ExitClosesTheWindowAndStopsTheListener()
+        public void ExitClosesTheWindowAndStopsTheListener()
         {
             MainForm form = OpenMainForm();
 

@@ -99,7 +99,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J4_AnAnnouncedForeignCameraGetsAnAddressUntilExit()
+        public void AnAnnouncedForeignCameraGetsAnAddressUntilExit()
         {
             MainForm form = OpenMainForm();
 
@@ -111,7 +111,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J4_UntickingAutoConnectRevertsAndRescans()
+        public void UntickingAutoConnectRevertsAndRescans()
         {
             MainForm form = OpenMainForm();
             Announce("$LormezoIPCamera,198.51.100.5,255.255.255.0,00:1A:2B:3C:4D:05,80");
@@ -125,7 +125,7 @@ namespace VallaLix.Tests
         }
 
         [Fact]
-        public void J15_IPFindByBroadcastListsTheAnnouncedCameras()
+        public void IPFindByBroadcastListsTheAnnouncedCameras()
         {
             MainForm form = OpenMainForm();
             CameraStandIn.Camera camera = StartCamera("127.0.0.2", "18095", "00:1A:2B:3C:4D:15", "IPC-2100");

@@ -12,7 +12,7 @@ namespace VallaLix
     static void Main()
     {
       // Only the copy that gets the named mutex runs the form; others show a message and exit.
-      bool firstXver = false;
+      bool firstInstance = false;
       System.Threading.Mutex m = null;
 
       VallaLixHelper.ReadConfigFile(Application.StartupPath + "\\ini\\IPFinderSetup.ini", "IPFinderSetup");
@@ -22,16 +22,16 @@ namespace VallaLix
       try
       {
         m = new System.Threading.Mutex(true, "VallaLix");
-        firstXver = m.WaitOne(1, false);
+        firstInstance = m.WaitOne(1, false);
       }
       catch (System.Threading.AbandonedMutexException)
       {
         // An abandoned mutex means the earlier owner died without releasing it, so this copy now
         // owns it.
-        firstXver = true;
+        firstInstance = true;
       }
 
-      if (firstXver)
+      if (firstInstance)
       {
         try
         {

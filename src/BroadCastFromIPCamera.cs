@@ -119,7 +119,7 @@ namespace VallaLix
       {
         // Only the last byte is changed, so with a mask shorter than /24 the result may fall
         // outside the subnet.
-        nRandNumber = boardcastAddress.GetAddressBytes()[3] - (byte)rand.Next(1, 20);
+        nRandNumber = boardcastAddress.GetAddressBytes()[3] - rand.Next(1, 20);
         siblingAddress = new byte[4];
         siblingAddress[0] = boardcastAddress.GetAddressBytes()[0];
         siblingAddress[1] = boardcastAddress.GetAddressBytes()[1];

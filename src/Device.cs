@@ -250,20 +250,16 @@ namespace VallaLix
         }
         public string GetIDAndPassWord()
         {
-            string idAndPassword = "";
             if (ID != null && Password != null && ID != string.Empty)
             {
-                idAndPassword = string.Format("{0}:{1}", ID, Password); //admin 계정
-                return idAndPassword;
+                return string.Format("{0}:{1}", ID, Password); //admin 계정
             }
             else if (MasterID != null && MasterPassword != null && MasterID != string.Empty)
             {
-                idAndPassword = string.Format("{0}:{1}", MasterID, MasterPassword); //master계정
-                return idAndPassword;
+                return string.Format("{0}:{1}", MasterID, MasterPassword); //master계정
             }
 
-            idAndPassword = string.Format("{0}:{1}", "admin", "1234"); //default계정
-            return idAndPassword;
+            return string.Format("{0}:{1}", "admin", "1234"); //default계정
         }
 
         public NetworkCredential GetNetworkCredential()
@@ -311,11 +307,9 @@ namespace VallaLix
             {
                 try
                 {
-                    string strCommand = command;
-
                     HttpWebRequest request;
                     HttpWebResponse response;
-                    request = (HttpWebRequest)WebRequest.Create(String.Format(device.PresentationURL + "{0}", strCommand));
+                    request = (HttpWebRequest)WebRequest.Create(String.Format(device.PresentationURL + "{0}", command));
                     request.KeepAlive = false;
                     request.ProtocolVersion = HttpVersion.Version10;
                     request.Credentials = GetNetworkCredential();

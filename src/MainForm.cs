@@ -228,8 +228,7 @@ namespace VallaLix
                 }
                 if (RootTreeNode.Nodes.Count <= 0)
                 {
-                    string stip = VallaLixHelper.GetGlobalizeString("0032");
-                    MessageBox.Show(stip, VallaLixHelper.GetGlobalizeString("0033"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(VallaLixHelper.GetGlobalizeString("0032"), VallaLixHelper.GetGlobalizeString("0033"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }
@@ -370,9 +369,8 @@ namespace VallaLix
                                     }
                                     else
                                     {
-                                        MediaInput input1;
-                                        input1 = new MediaInput(MediaInputType.UnparsedMrl, device.GetRTSPAddress());
-                                        vlcPlayerControl1.Play(input1);
+                                        input = new MediaInput(MediaInputType.UnparsedMrl, device.GetRTSPAddress());
+                                        vlcPlayerControl1.Play(input);
                                     }
 
 
@@ -383,8 +381,7 @@ namespace VallaLix
                         }
                         else
                         {
-                            String sip = VallaLixHelper.GetGlobalizeString("0041");
-                            MessageBox.Show(sip);
+                            MessageBox.Show(VallaLixHelper.GetGlobalizeString("0041"));
                             VLCStop();
 
                             DeviceRemoved(device.device.MacAddress);
@@ -398,8 +395,7 @@ namespace VallaLix
                 catch(DZ.MediaPlayer.Vlc.Exceptions.VlcTimeoutException)
                 {
                     VLCStop();
-                    string stip1 = VallaLixHelper.GetGlobalizeString("0042");
-                    MessageBox.Show(stip1);
+                    MessageBox.Show(VallaLixHelper.GetGlobalizeString("0042"));
                 }
                 catch (Exception)
                 {
@@ -534,8 +530,7 @@ namespace VallaLix
                 }
                 else
                 {
-                    String sip = VallaLixHelper.GetGlobalizeString("0041");
-                    MessageBox.Show(sip);
+                    MessageBox.Show(VallaLixHelper.GetGlobalizeString("0041"));
                                       
 
                 }
@@ -559,8 +554,7 @@ namespace VallaLix
             }
             else
             {
-                string stip = VallaLixHelper.GetGlobalizeString("0043");
-                MessageBox.Show(stip);
+                MessageBox.Show(VallaLixHelper.GetGlobalizeString("0043"));
 
             }
         }
